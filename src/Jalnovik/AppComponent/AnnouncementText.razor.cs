@@ -136,6 +136,7 @@ public partial class AnnouncementText : ComponentBase, ICultureParameters, IDomI
     /// <summary>
     /// Gets or sets the default culture.
     /// </summary>
+    [Parameter]
     public CultureInfo DefaultCulture { get; set; } = new("en-US");
 
     /// <summary>

@@ -5,4 +5,4 @@ namespace Microsoft.CodeAnalysis;
 /// <summary>
 /// Marker attribute with no members; being internal, it is only visible inside this assembly.
 /// </summary>
-internal sealed class EmbeddedAttribute : Attribute;
+internal sealed partial class EmbeddedAttribute : Attribute;
