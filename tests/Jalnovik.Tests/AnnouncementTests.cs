@@ -81,7 +81,7 @@ public class AnnouncementTests : BunitContext, IAsyncLifetime
         var written = this.JSInterop.Invocations["document.cookie"].Skip(1).Select(i => i.Arguments[0]).ToList();
         var expires = DateTime.Now.AddYears(1).ToUniversalTime().ToString("R")[..16];
         Assert.StartsWith($"DoNotShowAnnouncement=True; expires={expires}", (string)written[0]);
-        Assert.EndsWith("; path=/; domain=localhost; samesite=Strict; secure", (string)written[0]);
+        Assert.EndsWith("; path=/; samesite=Strict; secure", (string)written[0]);
         Assert.Equal("DoNotShowAnnouncement=; expires=Thu, 01 Jan 1970 00:00:00 GMT; path=/", written[1]);
     }
 

@@ -219,8 +219,8 @@ public partial class AnnouncementText : ComponentBase, ICultureParameters, IDomI
     /// </summary>
     private async Task OnRememberChanged(bool rememberChecked)
     {
-        // The cookie is marked Secure and SameSite Strict with a fixed domain, so it is only kept
-        // where the browser accepts those settings.
+        // The cookie is marked Secure and SameSite Strict, and names no domain, so the browser keeps
+        // it for the site's own host.
         if (rememberChecked)
         {
             // Declare parameter cookie
@@ -228,7 +228,6 @@ public partial class AnnouncementText : ComponentBase, ICultureParameters, IDomI
             {
                 Secure = true,
                 SameSite = "Strict",
-                Domain = "localhost",
                 HttpOnly = false,
                 ExpiresAt = DateTime.Now.AddYears(1),
             };

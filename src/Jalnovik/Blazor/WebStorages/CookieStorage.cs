@@ -32,7 +32,8 @@ public class CookieStorage(IJSRuntime jsRuntime) : ICookieStorage
     /// <inheritdoc />
     public Task SetItemAsync(string name, string value, CookieOptions options)
     {
-        var cookie = $"{name}={Uri.EscapeDataString(value)}; expires={options.ExpiresAt.ToUniversalTime():R}; path=/; domain={options.Domain}; samesite={options.SameSite}";
+        var domain = string.IsNullOrEmpty(options.Domain) ? string.Empty : $"; domain={options.Domain}";
+        var cookie = $"{name}={Uri.EscapeDataString(value)}; expires={options.ExpiresAt.ToUniversalTime():R}; path=/{domain}; samesite={options.SameSite}";
         return this.WriteAsync(options.Secure ? cookie + "; secure" : cookie);
     }
 
