@@ -12,7 +12,7 @@ namespace Jalnovik.AppComponent;
 /// <!-- Example 1 -->
 /// <code lang="cshtml">
 /// <![CDATA[
-/// <Announcement RequestUri="@(new Uri($"{BaseAddress}data/news.json"))" ApiKey="" />
+/// <AnnouncementApi RequestUri="@(new Uri($"{BaseAddress}data/news.json"))" ApiKey="" />
 /// ]]>
 /// </code>
 /// </example>

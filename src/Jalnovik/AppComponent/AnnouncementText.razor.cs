@@ -16,7 +16,7 @@ namespace Jalnovik.AppComponent;
 /// <!-- Example 3: Simple -->
 /// <code lang="cshtml">
 /// <![CDATA[
-/// <Announcement Title="@(Locale["title"])" Content="@(Locale["simpleContent"])" ContentType="Markdown" />
+/// <AnnouncementText Title="@(Locale["title"])" Content="@(Locale["simpleContent"])" ContentType="Markdown" />
 /// ]]>
 /// </code>
 /// </example>
@@ -24,7 +24,7 @@ namespace Jalnovik.AppComponent;
 /// <!-- Example 2: More -->
 /// <code lang="cshtml">
 /// <![CDATA[
-/// <Announcement
+/// <AnnouncementText
 ///   Title="@(Locale["title"])"
 ///   Content="@(Locale["markdownContent"])"
 ///   ContentType="Markdown"
@@ -44,7 +44,7 @@ namespace Jalnovik.AppComponent;
 /// <!-- Example 1: More customized -->
 /// <code lang="cshtml">
 /// <![CDATA[
-/// <Announcement Title="@(Locale["title"])" Content="@(Locale["markdownContent"])" ContentType="Markdown"
+/// <AnnouncementText Title="@(Locale["title"])" Content="@(Locale["markdownContent"])" ContentType="Markdown"
 ///   DefaultCulture="@(CultureInfo.GetCultureInfo("fa"))" />
 /// ]]>
 /// </code>
